@@ -1,0 +1,14 @@
+using System.Data.Common;
+using System.Windows.Forms;
+using PriviZo.WinFormUILib;
+using PriviZo.WinFormUILib.Plugin;
+
+namespace PriviZo.Plugin.vCalendar
+{
+    /// <summary>
+    /// Internal, so only this assembly can use it.
+    /// </summary>
+    internal class CalendarConvertHelper
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using PriviZo.AndroidUtility.Synchronizing;
+
+
+namespace PriviZo.Plugin
+{
+    using Media;
+    public partial class AlbumSorter : IComparer<Album>
+    {
+        /// <summary>
+        /// Instance returns this field and is null unless the field is assigned elsewhere in the
+        /// class.
+        /// </summary>
+        private static AlbumSorter instance;
+
+        public static AlbumSorter Instance
+        {
+            get { return instance; }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using PriviZo.AndroidUtility.Synchronizing;
+
+
+
+namespace PriviZo.Plugin
+{
+    using Media;
+    public partial class TrackSorter : IComparer<Track>
+    {
+        /// <summary>
+        /// Track.Sorter returns this field, so it is null unless assigned elsewhere in the class.
+        /// </summary>
+        private static TrackSorter instance;
+
+        public static TrackSorter Instance
+        {
+            get { return instance; }
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using MobileSyncGuide;
+using System;
+using System.Windows.Forms;
+
+namespace ExportAgent
+{
+	class Program
+	{
+		static void Main(string[] args)
+		{
+			try
+			{
+				if (args == null || args.Length == 0)
+				{
+					return;
+				}
+
+				// Rejoin arguments split at spaces so the layout|key pair arrives whole.
+				string msg = string.Join(" ", args);
+				var ss = msg.Split('|');
+				// Anything but exactly one pipe exits without showing a dialog.
+				if (ss.Length == 2)
+				{
+					string layoutCode = ss[0];
+					ExportOption option = ExportOption.CafeB2B | ExportOption.CafeMai | ExportOption.Mai360 | ExportOption.CafeMai2;
+					var f = new MobileExportForm(layoutCode, ss[1], MobileExportForm.PlatForm.Cafe, new ExportList(option), true);
+					f.ShowDialog();
+				}
+			}
+			catch { }
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System.Collections;
+using NDF = ND.FileSystem;
+
+namespace PriviZo.Plugin
+{
+    /// <summary>
+    /// 文件排序类
+    /// </summary>
+    public partial class FileDateTimeSorter : IComparer
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+using PriviZo.UILibrary;
+using ContactView;
+
+namespace PriviZo.Plugin.Controls
+{
+    public class ComboBoxInfoView : ContactInfoView
+    {
+        private ComboBox comboBox;
+        public ComboBoxInfoView(string label) : base(label)
+        {
+        }
+        
+        public ComboBox ComboBox
+        {
+            get { return comboBox; }
+        }
+
+        private void textBox_Validated(object sender, EventArgs e)
+        {
+            this.DoValidated(sender, e);
+        }
+        
+        /// <summary>
+        /// Only the change flag is reset; the combo box keeps its current selection.
+        /// </summary>
+        public override void Clear()
+        {
+            this.IsValueChanged = false;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PriviZo.Plugin.ImportConvertors
+{
+    /// <summary>
+    /// This type declares no members.
+    /// </summary>
+    public class PhotoThumb
+    {
+    }
+}

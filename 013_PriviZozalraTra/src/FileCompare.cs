@@ -1,0 +1,7 @@
+namespace PriviZo.zalraTra {
+	/// <summary>
+    /// FileCompare class.
+    /// </summary>
+    public static class FileCompare {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PriviZo.zalraTra {
+    /// <summary>
+    /// UrlCrypto class
+    /// </summary>
+    public static class UrlCrypto {
+    }
+}
