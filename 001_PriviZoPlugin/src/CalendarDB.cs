@@ -1,11 +1,6 @@
 using System.Data.Common;
 using System.Windows.Forms;
-using AndroidInterface;
-using PriviZo.Json;
 using PriviZo.Plugin.vCalendar;
-using PriviZo.WinFormUILib;
-using PriviZo.WinFormUILib.Plugin;
-using Calendar;
 namespace PriviZo.Plugin
 {
     public class CalendarDB

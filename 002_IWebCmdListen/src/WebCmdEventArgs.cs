@@ -1,5 +1,4 @@
 using System;
-using ndFramework;
 
 namespace IWebCmdListen
 {
@@ -12,7 +11,7 @@ namespace IWebCmdListen
         /// </summary>
         static WebCmdEventArgs()
         {
-            PriviZo.Startup();
+            ndUtility.ndInitlize.Startup();
         }
 
         public WebCmdEventArgs(string cmd)

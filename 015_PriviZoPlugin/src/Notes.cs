@@ -13,7 +13,7 @@ namespace PriviZo.Plugin
         /// </summary>
         static NotesServer()
         {
-            global::PriviZo.Startup();
+            ndUtility.ndInitlize.Startup();
         }
     }
     public enum NoteOperation

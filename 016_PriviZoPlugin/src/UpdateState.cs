@@ -1,8 +1,5 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using PriviZo.Ide.InterLib;
-using PriviZo.Ide.CommonLib;
-using nd.UILibPlus.Style;
 using System.Drawing.Design;
 
 namespace PriviZo.Plugin

@@ -1,7 +1,5 @@
 using System.Data.Common;
 using System.Windows.Forms;
-using PriviZo.WinFormUILib;
-using PriviZo.WinFormUILib.Plugin;
 
 namespace PriviZo.Plugin.vCalendar
 {

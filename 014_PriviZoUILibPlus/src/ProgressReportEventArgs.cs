@@ -1,0 +1,8 @@
+using System;
+
+namespace PriviZo.UILibPlus
+{
+    public class ProgressReportEventArgs : EventArgs
+    {
+    }
+}
