@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PriviZo.AndroidUtility.Synchronizing;
 
 
 namespace PriviZo.Plugin

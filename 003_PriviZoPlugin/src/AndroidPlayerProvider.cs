@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PriviZo.Framework;
-using PriviZo.DataUtility;
-using PriviZo.AndroidUtility.Synchronizing;
 using Media;
 
 namespace PriviZo.Plugin

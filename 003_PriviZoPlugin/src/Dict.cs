@@ -27,15 +27,17 @@ namespace PriviZo.Plugin
 
         //字典中的键值对KeyValue，实际上一系列的KeyValue构成了可以通过唯一的键值访问值的字典。在这里我们称每一个KeyValue为键值对
 
-        //只写属性：设置键
+        //属性：键
         public string Key
         {
+            get { return key; }
             set { key = value; }
         }
 
-        //只写属性：设置TypedValue
+        //属性：TypedValue
         public TypedValue TValue
         {
+            get { return tValue; }
             set { tValue = value; }
         }
     }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using PriviZo.Framework;
 
 using System.Collections;
-using PriviZo.UiLib;
 using System.Windows.Forms;
 
 namespace PriviZo.Plugin

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using PriviZo.Framework;
-using PriviZo.UiLib;
 namespace PriviZo.Plugin
 {
     public class PlayerAlbumResolve

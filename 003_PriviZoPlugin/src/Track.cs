@@ -22,9 +22,10 @@ namespace PriviZo.Plugin
             set { id = value; }
         }
 
-        //只写属性：标题
+        //属性：标题（排序器按它排序）
         public string Title
         {
+            get { return title; }
             set { title = value; }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data.Common;
-using ndDataUtility.SQLite;
 using ndUtility;
 
 namespace PriviZo.Plugin.Downloader

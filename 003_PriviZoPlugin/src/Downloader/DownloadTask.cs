@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.ComponentModel;
-using PriviZo.Framework;
 
 namespace PriviZo.Plugin.Downloader
 {

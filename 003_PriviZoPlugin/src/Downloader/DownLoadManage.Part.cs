@@ -1,0 +1,11 @@
+namespace PriviZo.Plugin.Downloader
+{
+	public partial class DownLoadManage
+	{
+		public void Dispose ()
+		{
+			if (downConn != null)
+				downConn.Close ();
+		}
+	}
+}
