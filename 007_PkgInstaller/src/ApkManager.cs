@@ -100,7 +100,7 @@ namespace PkgInstaller
             try
             {
                 RegistryKey register = Registry.ClassesRoot;
-                RegistryKey command = register.OpenSubKey(EXTEND + "\\shell" + "\\open");
+                RegistryKey command = register.OpenSubKey(EXTEND + "\\shell" + "\\open", true);
                 command.DeleteSubKey("command", false);
                 command.DeleteSubKey("open", false);
                 command.DeleteSubKey("shell", false);
@@ -134,7 +134,7 @@ namespace PkgInstaller
             try
             {
                 RegistryKey register = Registry.ClassesRoot;
-                RegistryKey command = register.OpenSubKey(EXTENDNPK + "\\shell" + "\\open");
+                RegistryKey command = register.OpenSubKey(EXTENDNPK + "\\shell" + "\\open", true);
                 command.DeleteSubKey("command", false);
                 command.DeleteSubKey("open", false);
                 command.DeleteSubKey("shell", false);

@@ -47,6 +47,7 @@ namespace PkgInstaller {
             InitializeComponent();
             npkInfo = new NPKFileInfo(path);
             _adb = new AndroidImplement();
+            _action = action;
         }
 
         /// <summary>
@@ -83,6 +84,7 @@ namespace PkgInstaller {
 
         public APKInfo ApkInfo {
             get { return mApkInfo; }
+            set { mApkInfo = value; }
         }
         private APKInfo mApkInfo;
 
@@ -90,6 +92,43 @@ namespace PkgInstaller {
             get { return mData; }
         }
         private List<NPKData> mData = new List<NPKData>();
+
+        /// <summary>
+        /// Installs the app, then pushes its data onto the SD card; data goes only with a fresh install.
+        /// </summary>
+        public InstallResultEnum Install(ApkInstaller installer) {
+            OnStatus("Installing");
+            OnProgress("Installing " + mApkInfo.AppName);
+            InstallResultEnum result = installer.InstallApp(System.IO.Path.Combine(npkFile.TempPath, mName), false, false, null);
+            foreach (NPKData data in mData) {
+                if (result != InstallResultEnum.InstallSucess)
+                    break;
+                OnProgress("Copying " + data.RemotePath);
+                if (installer.Device.Push(data.LocalPath, data.RemotePath) != TransferResult.Success)
+                    result = InstallResultEnum.UpLoadNPKDataFail;
+            }
+            OnStatus(result == InstallResultEnum.InstallSucess ? "Installed"
+                : result == InstallResultEnum.Already_Exists ? "Already installed" : "Failed: " + result);
+            return result;
+        }
+
+        public bool? Uninstall(ApkInstaller installer) {
+            OnStatus("Uninstalling");
+            OnProgress("Uninstalling " + mApkInfo.AppName);
+            bool? result = installer.UninstallApp(mApkInfo.PackageName, false);
+            OnStatus(result == null ? "Not installed" : result.Value ? "Uninstalled" : "Uninstall failed");
+            return result;
+        }
+
+        private void OnStatus(string text) {
+            if (StatusChanged != null)
+                StatusChanged(this, new InstallProgressEventArgs(text));
+        }
+
+        private void OnProgress(string text) {
+            if (InstallProgressChanged != null)
+                InstallProgressChanged(this, new InstallProgressEventArgs(text));
+        }
     }
 
     /// <summary>
@@ -102,18 +141,22 @@ namespace PkgInstaller {
         }
         private string mFileName;
         public Image Icon {
+            get { return mIcon; }
             set { mIcon = value; }
         }
         private Image mIcon;
         public string Version {
+            get { return mVersion; }
             set { mVersion = value; }
         }
         private string mVersion;
         public string AppName {
+            get { return mAppName; }
             set { mAppName = value; }
         }
         private string mAppName;
         public string PackageName {
+            get { return mPackageName; }
             set { mPackageName = value; }
         }
         private string mPackageName;
@@ -135,7 +178,7 @@ namespace PkgInstaller {
         public string TempPath {
             get { return tmpPath; }
         }
-        private string tmpPath;
+        private string tmpPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ApkInstaller", Guid.NewGuid().ToString("N"));
 
         public ZipFileInfo ZipFile {
             get { return zipFile; }

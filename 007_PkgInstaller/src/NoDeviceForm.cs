@@ -54,7 +54,7 @@ namespace PkgInstaller
         /// </summary>
         private void btnOpenPcSuite_Click(object sender, EventArgs e)
         {
-            _result = SelectResult.OPENSUITE;
+            _result = SelectResult.OPENPCSUITE;
             this.Close();
         }
 

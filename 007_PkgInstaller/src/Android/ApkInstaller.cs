@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 
 namespace PkgInstaller.Android
@@ -63,6 +64,32 @@ namespace PkgInstaller.Android
         {
         }
 
+        /// <summary>
+        /// The installer of this device, kept while the same device is asked for.
+        /// </summary>
+        public static ApkInstaller GetInstaller(Device device)
+        {
+            lock (syncObj)
+            {
+                if (manager == null || manager.Device.DeviceId != device.DeviceId)
+                    manager = new AdbApkInstaller(device);
+                return manager;
+            }
+        }
+
+        // The events can be raised only from this class, so subclasses raise them through these.
+        protected void OnInstalled(PackageChangedEventArgs e)
+        {
+            if (Installed != null)
+                Installed(this, e);
+        }
+
+        protected void OnUninstalled(PackageChangedEventArgs e)
+        {
+            if (Uninstalled != null)
+                Uninstalled(this, e);
+        }
+
         #endregion
 
         /// <summary>
@@ -74,7 +101,7 @@ namespace PkgInstaller.Android
     public class USBDeviceDetector
     {
 
-        private static USBDeviceDetector _instance = null;
+        private static USBDeviceDetector _instance = new USBDeviceDetector();
         public static USBDeviceDetector Instance
         {
             get { return _instance; }
@@ -83,6 +110,21 @@ namespace PkgInstaller.Android
         private USBDeviceDetector()
         {
 
+        }
+
+        /// <summary>
+        /// The phones adb lists as ready ("device"), in adb's order.
+        /// </summary>
+        public List<USBDevice> GetDevices()
+        {
+            List<USBDevice> devices = new List<USBDevice>();
+            foreach (string line in new AndroidImplement().Run("devices").Split('\n'))
+            {
+                string[] parts = line.Split('\t');
+                if (parts.Length == 2 && parts[1].Trim() == "device")
+                    devices.Add(new USBDevice(parts[0]));
+            }
+            return devices;
         }
     }
 }

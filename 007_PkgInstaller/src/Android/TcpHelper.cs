@@ -52,7 +52,7 @@ namespace PkgInstaller.Android
         /// </summary>
         static TcpHelper()
         {
-            PriviZo.Startup();
+            ndUtility.ndInitlize.Startup();
             old_acctor_mc();
         }
 
