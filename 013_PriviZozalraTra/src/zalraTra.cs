@@ -697,7 +697,13 @@ namespace PriviZo.zalraTra
 
         public static ThreadManager Instance
         {
-            get { return m_instance; }
+            get
+            {
+                lock (lockObj)
+                {
+                    return m_instance ?? (m_instance = new ThreadManager());
+                }
+            }
         }
 
         private Dictionary<string, ThreadWrapper> threadDic = new Dictionary<string, ThreadWrapper>();
