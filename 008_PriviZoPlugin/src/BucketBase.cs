@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using ND.FileSystem;
-using NDFM = ND.FileSystem;
-using NDB = ND.Basic;
 
 namespace PriviZo.Plugin
 {

@@ -1,5 +1,4 @@
 using System.Collections;
-using NDF = ND.FileSystem;
 
 namespace PriviZo.Plugin
 {

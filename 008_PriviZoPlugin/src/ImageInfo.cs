@@ -1,4 +1,3 @@
-using Basic.Const;
 namespace PriviZo.Plugin
 {
     /// <summary>

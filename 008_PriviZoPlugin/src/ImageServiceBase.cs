@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Basic.Const;
-using Basic.Services;
-
-using NDF = ND.FileSystem;
 
 namespace PriviZo.Plugin
 {

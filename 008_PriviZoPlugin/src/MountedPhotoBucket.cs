@@ -1,7 +1,4 @@
 using System.IO;
-using ND.FileSystem;
-using Basic.Services;
-using NDB = ND.Basic;
 
 namespace PriviZo.Plugin
 {

@@ -1,5 +1,3 @@
-using ND.Basic;
-
 namespace PriviZo.Plugin
 {
     /// <summary>

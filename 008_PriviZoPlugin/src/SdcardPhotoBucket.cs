@@ -1,9 +1,3 @@
-using NDF = ND.FileSystem;
-using NDB = ND.Basic;
-using PriviZo.Basic.Utilities;
-using Basic.Services;
-using Basic.Utilities;
-
 namespace PriviZo.Plugin
 {
     /// <summary>
