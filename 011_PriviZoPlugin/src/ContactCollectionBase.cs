@@ -117,7 +117,16 @@ namespace PriviZo.Plugin
                 {
                     // The item must already be in the list. OnKeyChange throws only on a second
                     // match, and the item itself supplies the first.
-                    this.OnKeyChange(item.Key); //不能调换顺序
+                    try
+                    {
+                        this.OnKeyChange(item.Key); //不能调换顺序
+                    }
+                    catch
+                    {
+                        // A refused key leaves the item out.
+                        list.Remove(item);
+                        throw;
+                    }
                 }
                 DoAdd(item);
                 // Because the subscription comes after the key is set above, setting that key

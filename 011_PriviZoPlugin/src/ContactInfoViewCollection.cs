@@ -20,6 +20,14 @@ namespace PriviZo.Plugin
         this.contactKindView=view;
       }
 
+      /// <summary>
+      /// An info view added here becomes a child of the kind, which lays it out.
+      /// </summary>
+      protected override void DoAdd(ContactInfoView item)
+      {
+        contactKindView.Controls.Add(item);
+      }
+
       public ContactKindView ContactKindView
       {
           get { return contactKindView; }

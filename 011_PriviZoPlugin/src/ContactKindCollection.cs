@@ -19,6 +19,14 @@ namespace PriviZo.Plugin
       {
           conView = view;
       }
+
+      /// <summary>
+      /// A kind added here becomes a child of the view, which lays it out.
+      /// </summary>
+      protected override void DoAdd(ContactKindView item)
+      {
+          conView.Controls.Add(item);
+      }
       
 	}
 }

@@ -135,6 +135,80 @@ namespace PriviZo.Plugin
         }
 
         /// <summary>
+        /// Lays the buttons out for the default size; later resizes lay them out again.
+        /// </summary>
+        public ContactPhotoView()
+        {
+            PerformLayout();
+        }
+
+        protected override Size DefaultSize
+        {
+            get { return new Size(100, 124); }
+        }
+
+        /// <summary>
+        /// The photo fills the space above a row of three equal buttons: add, edit, delete.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            Rectangle r = ClientRectangle;
+            int w = r.Width / 3, h = 24;
+            addBtnRect = new Rectangle(0, r.Height - h, w, h);
+            editBtnRect = new Rectangle(w, r.Height - h, w, h);
+            delBtnRect = new Rectangle(2 * w, r.Height - h, r.Width - 2 * w, h);
+            backGroundRect = new Rectangle(0, 0, r.Width, r.Height - h);
+            photoRect = Rectangle.Inflate(backGroundRect, -2, -2);
+            photoSize = photoRect.Size;
+        }
+
+        /// <summary>
+        /// Without art (no default or button images) the photo and buttons are blank placeholders.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Graphics g = e.Graphics;
+            Image img = photo != null ? photo : defaultImage;
+            if (img != null) g.DrawImage(img, photoRect);
+            g.DrawRectangle(SystemPens.ControlDark, photoRect);
+            DrawButton(g, addBtnRect, addImage, addText);
+            DrawButton(g, editBtnRect, editImage, editText);
+            DrawButton(g, delBtnRect, delImage, delText);
+            if (borderStyle != BorderStyle.None)
+            {
+                ControlPaint.DrawBorder(g, ClientRectangle, SystemColors.ControlDark, borderStyle == BorderStyle.Fixed3D ? ButtonBorderStyle.Inset : ButtonBorderStyle.Solid);
+            }
+        }
+
+        private void DrawButton(Graphics g, Rectangle rect, Image image, string text)
+        {
+            if (image != null) g.DrawImage(image, rect);
+            else ControlPaint.DrawButton(g, rect, ButtonState.Normal);
+            TextRenderer.DrawText(g, text, Font, rect, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
+        /// <summary>
+        /// A button raises its event; when its handler has set another Image, the photo counts as
+        /// changed.
+        /// </summary>
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            Image old = photo;
+            if (addBtnRect.Contains(e.Location)) { if (AddPhotoEvent != null) AddPhotoEvent(this, EventArgs.Empty); }
+            else if (editBtnRect.Contains(e.Location)) { if (EditPhotoEvent != null) EditPhotoEvent(this, EventArgs.Empty); }
+            else if (delBtnRect.Contains(e.Location)) { if (DelPhotoEvent != null) DelPhotoEvent(this, EventArgs.Empty); }
+            if (photo != old)
+            {
+                isModif = true;
+                this.IsValueChanged = true;
+                if (PhotoChangedEvent != null) PhotoChangedEvent(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
         /// Setting Image to null repaints the control. PhotoChangedEvent is not raised here.
         /// </summary>
         public void Clear()

@@ -7,8 +7,6 @@ using System.ComponentModel.Design;
 using System.Security.Permissions;
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
-using ContactView.Forms;
-using ContactView;
 
 namespace PriviZo.Plugin
 {
@@ -163,6 +161,13 @@ namespace PriviZo.Plugin
                    return value;
                 }
              }
+
+             /// <summary>
+             /// The list box shows the editor's display text of the value.
+             /// </summary>
+             public override string ToString(){
+                return parentCollectionEditor.GetDisplayText(value);
+             }
           }
 
           /// <summary>
@@ -234,6 +239,15 @@ namespace PriviZo.Plugin
 
              public override bool ShouldSerializeValue(object component){
                 return false;
+             }
+
+             /// <summary>
+             /// Keeps the value set in the grid and redraws the list that shows the selection.
+             /// </summary>
+             public override void SetValue(object component, object value){
+                this.value = value;
+                control.Invalidate();
+                OnValueChanged(component, EventArgs.Empty);
              }
 
              /// <summary>

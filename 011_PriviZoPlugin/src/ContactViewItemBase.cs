@@ -39,6 +39,21 @@ namespace PriviZo.Plugin
         public string Key
         {
             get { return _key; }
+            // The owning collection checks the new key in PropertyChanged; a refused key is undone.
+            set
+            {
+                string old = _key;
+                _key = value;
+                try
+                {
+                    if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Key"));
+                }
+                catch
+                {
+                    _key = old;
+                    throw;
+                }
+            }
         }
 
 
@@ -58,6 +73,7 @@ namespace PriviZo.Plugin
         public bool IsValueChanged
         {
             get { return isValueChange; }
+            protected set { isValueChange = value; }
         }
 
         /// <summary>

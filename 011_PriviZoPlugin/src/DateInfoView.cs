@@ -8,6 +8,9 @@ namespace PriviZo.Plugin
         private DateTimePicker textBox;
         public DateInfoView(string label) : base(label)
         {
+            textBox = new DateTimePicker();
+            textBox.Validated += this.textBox_Validated;
+            Controls.Add(textBox);
         }
 
         private void textBox_Validated(object sender, EventArgs e)

@@ -76,6 +76,14 @@ namespace PriviZo.Plugin
         #region INotifyPropertyChanged 成员
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Lets subclasses raise PropertyChanged, which only this class can invoke.
+        /// </summary>
+        protected void OnPropertyChanged(PropertyChangedEventArgs e)
+        {
+            if (PropertyChanged != null) PropertyChanged(this, e);
+        }
         #endregion
     }
 }

@@ -92,6 +92,7 @@ namespace PriviZo.Plugin
         public string NewPosition
         {
             get { return _newPosition; }
+            set { _newPosition = value; _isChanged = true; }
         }
     }
 }

@@ -144,6 +144,7 @@ namespace PriviZo.Plugin
         public string NewZipCode
         {
             get { return _newZipCode; }
+            set { _newZipCode = value; _isChanged = true; }
         }
 
     }

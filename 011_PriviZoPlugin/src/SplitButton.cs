@@ -24,5 +24,27 @@ namespace PriviZo.Plugin
         {
             get { return _state; }
         }
+
+        /// <summary>
+        /// With the split shown, the right part carries an arrow and opens the ContextMenuStrip.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            base.OnPaint(pevent);
+            if (!showSplit) return;
+            dropDownRectangle = new Rectangle(ClientRectangle.Right - pushButtonWidth - 1, 4, pushButtonWidth, ClientRectangle.Height - 8);
+            int x = dropDownRectangle.Left + dropDownRectangle.Width / 2, y = dropDownRectangle.Top + dropDownRectangle.Height / 2;
+            pevent.Graphics.FillPolygon(SystemBrushes.ControlText, new Point[] { new Point(x - 3, y - 1), new Point(x + 4, y - 1), new Point(x, y + 3) });
+        }
+
+        protected override void OnMouseDown(MouseEventArgs mevent)
+        {
+            if (showSplit && ContextMenuStrip != null && dropDownRectangle.Contains(mevent.Location))
+            {
+                ContextMenuStrip.Show(this, 0, Height);
+                return;
+            }
+            base.OnMouseDown(mevent);
+        }
     }
 }

@@ -17,6 +17,11 @@ namespace PriviZo.Plugin
       private int textHeight;
       private int rowCount;
       private bool isSetDefaut;
+
+      public TextInfoView()
+      {
+          childs = new TextViewChildCollection(this);
+      }
       
        #region Event Handler
 
@@ -33,13 +38,35 @@ namespace PriviZo.Plugin
           IsValueChanged = true;
       }
 
+      /// <summary>
+      /// Text boxes join the view through TextViewChildCollection.DoAdd and are wired here.
+      /// </summary>
+      protected override void OnControlAdded(ControlEventArgs e)
+      {
+          base.OnControlAdded(e);
+          ContactTextBox box = (ContactTextBox)e.Control;
+          box.Validated += this.textBox_Validated;
+          box.ValueChanged += this.textBox_ValueChanged;
+      }
+
        #endregion
       
        #region OnLayout
 
+      /// <summary>
+      /// Each child's text box sits on the row its RowIndex names; the view grows to hold every row.
+      /// </summary>
       protected override void OnLayout(LayoutEventArgs levent)
       {
           base.OnLayout(levent);
+          rowCount = 0;
+          foreach (TextViewChildInfo child in childs)
+          {
+              child.TextBox.Visible = child.Visible;
+              child.TextBox.Top = child.RowIndex * RowHeight + (RowHeight - child.TextBox.Height) / 2;
+              rowCount = Math.Max(rowCount, child.RowIndex + 1);
+          }
+          Size = new System.Drawing.Size(Size.Width, Math.Max(1, rowCount) * RowHeight);
       }
        #endregion
       

@@ -17,6 +17,14 @@ namespace PriviZo.Plugin
         {
             this.view = view;
         }
+
+        /// <summary>
+        /// The child's text box joins the view, which places it on the child's row.
+        /// </summary>
+        protected override void DoAdd(TextViewChildInfo item)
+        {
+            view.Controls.Add(item.TextBox);
+        }
         public TextInfoView View
         {
             get { return view; }

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using PriviZo.UILibrary;
-using ContactView;
 
 namespace PriviZo.Plugin.Controls
 {
@@ -10,6 +9,9 @@ namespace PriviZo.Plugin.Controls
         private ComboBox comboBox;
         public ComboBoxInfoView(string label) : base(label)
         {
+            comboBox = new ComboBox();
+            comboBox.Validated += this.textBox_Validated;
+            Controls.Add(comboBox);
         }
         
         public ComboBox ComboBox

@@ -6,6 +6,11 @@ namespace PriviZo.Plugin.ImportConvertors
     public abstract class ConvertorBase
     {
         /// <summary>
+        /// 最近一次判定为可转换的文件
+        /// </summary>
+        protected string _lastFile = string.Empty;
+
+        /// <summary>
         /// 判断该文件是否被父类转换能力支持
         /// </summary>
         /// <param name="file">传入的文件路径</param>

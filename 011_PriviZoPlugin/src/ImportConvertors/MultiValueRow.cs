@@ -1,5 +1,3 @@
-using ContactView;
-
 namespace PriviZo.Plugin.ImportConvertors
 {
     /// <summary>

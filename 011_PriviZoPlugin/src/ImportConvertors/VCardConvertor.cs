@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+
 namespace PriviZo.Plugin.ImportConvertors
 {
     public class VCardConvertor : ConvertorBase
@@ -8,6 +11,23 @@ namespace PriviZo.Plugin.ImportConvertors
         public VCardConvertor()
             : base()
         {
+        }
+
+        /// <summary>
+        /// vCard文件以BEGIN:VCARD开头
+        /// </summary>
+        public override bool CanConvert(string file)
+        {
+            using (StreamReader reader = new StreamReader(file, true))
+            {
+                string line = reader.ReadLine();
+                if (line == null || !line.Trim().Equals("BEGIN:VCARD", StringComparison.OrdinalIgnoreCase))
+                {
+                    return false;
+                }
+            }
+            _lastFile = file;
+            return true;
         }
     }
 }

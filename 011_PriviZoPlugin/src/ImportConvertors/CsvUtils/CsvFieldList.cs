@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ContactView;
 
 namespace PriviZo.Plugin.ImportConvertors.CsvUtils
 {
