@@ -11,7 +11,7 @@ namespace PriviZo.Plugin
     public partial class InstallPandaReaderForm : Form
     {
         //源网站
-        private string UrlDown = "http://downloads.example/stgame/jse/ReaderforPlugin.rar";
+        private string UrlDown = Environment.GetEnvironmentVariable("PRIVIZO_READER_URL") ?? "http://downloads.example/stgame/jse/ReaderforPlugin.rar";
         /// <summary>
         /// Device-side folder for the reader package; the jar and version file paths below sit
         /// inside it, so change all three together.
