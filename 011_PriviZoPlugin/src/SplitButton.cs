@@ -42,6 +42,8 @@ namespace PriviZo.Plugin
             if (showSplit && ContextMenuStrip != null && dropDownRectangle.Contains(mevent.Location))
             {
                 ContextMenuStrip.Show(this, 0, Height);
+                // Without the capture the release that follows raises no Click.
+                Capture = false;
                 return;
             }
             base.OnMouseDown(mevent);

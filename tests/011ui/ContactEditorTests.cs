@@ -55,6 +55,18 @@ namespace Tests
             ContactCardTests.Field<Button>(f, button).PerformClick();
         }
 
+        /// <summary>
+        /// A left press and release at x, as the mouse sends them.
+        /// </summary>
+        private static void MouseClick(Control c, int x)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            IntPtr at = (IntPtr)((c.Height / 2 << 16) | x);
+            wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x201, (IntPtr)1, at) }); // WM_LBUTTONDOWN
+            wndProc.Invoke(c, new object[] { Message.Create(c.Handle, 0x202, IntPtr.Zero, at) }); // WM_LBUTTONUP
+            Application.DoEvents();
+        }
+
         [Fact]
         public void EditorAddsRemovesMovesEditsAndKeepsOnlyOnOk()
         {
@@ -70,8 +82,16 @@ namespace Tests
             {
                 list = ContactCardTests.Field<ListBox>(f, "listbox");
                 Assert.Equal(3, list.Items.Count);
-                Press(f, "addButton");
-                ContactCardTests.Field<ContextMenuStrip>(f, "addDownMenu").Items[1].PerformClick();
+                var add = ContactCardTests.Field<Button>(f, "addButton");
+                var menu = ContactCardTests.Field<ContextMenuStrip>(f, "addDownMenu");
+                add.Refresh();
+                MouseClick(add, 5);               // left part: one item of the first type
+                Assert.Equal(4, list.Items.Count);
+                MouseClick(add, add.Width - 8);   // arrow: only the type menu
+                Assert.True(menu.Visible);
+                Assert.Equal(4, list.Items.Count);
+                menu.Items[1].PerformClick();
+                Assert.Equal(5, list.Items.Count);
                 Assert.IsType<NoteKind>(((PropertyGrid)ContactCardTests.Field<Control>(f, "propertyBrowser")).SelectedObject);
                 list.SelectedIndex = 0;
                 Press(f, "removeButton");
