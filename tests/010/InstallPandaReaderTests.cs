@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using PriviZo.Plugin;
@@ -17,9 +16,8 @@ namespace Tests
     {
         private readonly string phones = Path.Combine(Path.GetTempPath(), "t010-" + Guid.NewGuid().ToString("N"));
         private readonly string phone;
-        private readonly string url = "http://127.0.0.1:" + FreePort() + "/ReaderforPlugin.rar";
-        private readonly HttpListener listener = new HttpListener();
-        private Action<HttpListenerContext> handle;
+        private readonly string url = LocalServer.FreeUrl() + "ReaderforPlugin.rar";
+        private LocalServer server;
 
         public InstallPandaReaderTests()
         {
@@ -30,41 +28,15 @@ namespace Tests
 
         public void Dispose()
         {
-            listener.Close();
+            server?.Dispose();
             Environment.SetEnvironmentVariable("PRIVIZO_READER_URL", null);
             Directory.Delete(phones, true);
-        }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         // Serves every request at url with handle.
         private void Serve(Action<HttpListenerContext> handle)
         {
-            this.handle = handle;
-            listener.Prefixes.Add(url.Substring(0, url.LastIndexOf('/') + 1));
-            listener.Start();
-            Next();
-        }
-
-        private void Next()
-        {
-            listener.BeginGetContext(ar =>
-            {
-                try
-                {
-                    var c = listener.EndGetContext(ar);
-                    Next();
-                    try { handle(c); c.Response.Close(); } catch { }
-                }
-                catch { }
-            }, null);
+            server = new LocalServer(url.Substring(0, url.LastIndexOf('/') + 1), handle);
         }
 
         private string OnPhone(string remote)

@@ -23,43 +23,53 @@ namespace Tests
 
     public class ZalraProbeForm : Form { }
 
+    // A local HTTP server on 127.0.0.1 answering each request with handle().
+    sealed class LocalServer : IDisposable
+    {
+        readonly HttpListener listener = new HttpListener();
+        readonly Action<HttpListenerContext> handle;
+        public readonly string Url;
+
+        public LocalServer(Action<HttpListenerContext> handle) : this(FreeUrl(), handle) { }
+
+        public LocalServer(string url, Action<HttpListenerContext> handle)
+        {
+            this.handle = handle;
+            Url = url;
+            listener.Prefixes.Add(Url);
+            listener.Start();
+            Next();
+        }
+
+        // The root URL of a port nothing listens on.
+        public static string FreeUrl()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return "http://127.0.0.1:" + port + "/";
+        }
+
+        void Next()
+        {
+            listener.BeginGetContext(ar =>
+            {
+                try
+                {
+                    var c = listener.EndGetContext(ar);
+                    Next();
+                    try { handle(c); c.Response.Close(); } catch { }
+                }
+                catch { }
+            }, null);
+        }
+
+        public void Dispose() { listener.Close(); }
+    }
+
     public class ZalraTraTests
     {
-        // A local HTTP server on 127.0.0.1 answering each request with handle().
-        sealed class LocalServer : IDisposable
-        {
-            readonly HttpListener listener = new HttpListener();
-            readonly Action<HttpListenerContext> handle;
-            public readonly string Url;
-
-            public LocalServer(Action<HttpListenerContext> handle)
-            {
-                this.handle = handle;
-                var probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-                probe.Stop();
-                listener.Prefixes.Add(Url);
-                listener.Start();
-                Next();
-            }
-
-            void Next()
-            {
-                listener.BeginGetContext(ar =>
-                {
-                    try
-                    {
-                        var c = listener.EndGetContext(ar);
-                        Next();
-                        try { handle(c); c.Response.Close(); } catch { }
-                    }
-                    catch { }
-                }, null);
-            }
-
-            public void Dispose() { listener.Close(); }
-        }
 
         static string TempDir()
         {
