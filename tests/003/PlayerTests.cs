@@ -42,5 +42,11 @@ namespace Tests
             var array = new ValueArray<string> { "<integer>1</integer>", "<integer>2</integer>" };
             Assert.Equal("<array>\n<integer>1</integer><integer>2</integer></array>\n", array.ToString());
         }
+
+        [Fact]
+        public void DownloadManagerKeepsItsConfigBesideTheDownloads()
+        {
+            Assert.Equal(System.IO.Path.GetDirectoryName(Global.globalDownPath), PriviZo.Plugin.Downloader.DownLoadManage.downLoadCfgdbdir);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data.Common;
+using System.IO;
 using ndUtility;
 
 namespace PriviZo.Plugin.Downloader
@@ -33,6 +34,10 @@ namespace PriviZo.Plugin.Downloader
 		static DownLoadManage ()
 		{
 			ndUtility.ndInitlize.Startup ();
+			// The config database sits beside the downloaded videos and lists.
+			downLoadCfgdbdir = Path.GetDirectoryName (Global.globalDownPath);
+			downLoadCfgdb = Path.Combine (downLoadCfgdbdir, "DownLoadCfg.db");
+			ClearIntervalDays = 7;
 		}
 	}
 }
