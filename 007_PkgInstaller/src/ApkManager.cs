@@ -81,10 +81,14 @@ namespace PkgInstaller
         {
             RegistryKey register = Registry.ClassesRoot;
             RegistryKey command;
-            command = register.CreateSubKey(EXTEND).CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command");
+            RegistryKey ext = register.CreateSubKey(EXTEND), shell = ext.CreateSubKey("shell"), open = shell.CreateSubKey("open");
+            command = open.CreateSubKey("command");
             // The quotes around %1 keep a path containing spaces together as one argument.
             command.SetValue("", System.Windows.Forms.Application.StartupPath + "\\ApkInstaller.exe" + " \"%1\" ");
             command.Close();
+            open.Close();
+            shell.Close();
+            ext.Close();
             register.Close();
             register.Dispose();
 
@@ -102,9 +106,15 @@ namespace PkgInstaller
                 RegistryKey register = Registry.ClassesRoot;
                 RegistryKey command = register.OpenSubKey(EXTEND + "\\shell" + "\\open", true);
                 command.DeleteSubKey("command", false);
+                command.Close();
+                // Each key is deleted from its own parent, innermost first.
+                command = register.OpenSubKey(EXTEND + "\\shell", true);
                 command.DeleteSubKey("open", false);
+                command.Close();
+                command = register.OpenSubKey(EXTEND, true);
                 command.DeleteSubKey("shell", false);
-                command.DeleteSubKey(EXTEND, false);
+                command.Close();
+                register.DeleteSubKey(EXTEND, false);
                 register.Close();
                 register.Dispose();
             }
@@ -121,9 +131,13 @@ namespace PkgInstaller
         {
             RegistryKey register = Registry.ClassesRoot;
             RegistryKey command;
-            command = register.CreateSubKey(EXTENDNPK).CreateSubKey("shell").CreateSubKey("open").CreateSubKey("command");
+            RegistryKey ext = register.CreateSubKey(EXTENDNPK), shell = ext.CreateSubKey("shell"), open = shell.CreateSubKey("open");
+            command = open.CreateSubKey("command");
             command.SetValue("", System.Windows.Forms.Application.StartupPath + "\\ApkInstaller.exe" + " \"%1\" ");
             command.Close();
+            open.Close();
+            shell.Close();
+            ext.Close();
             register.Close();
             register.Dispose();
 
@@ -136,9 +150,14 @@ namespace PkgInstaller
                 RegistryKey register = Registry.ClassesRoot;
                 RegistryKey command = register.OpenSubKey(EXTENDNPK + "\\shell" + "\\open", true);
                 command.DeleteSubKey("command", false);
+                command.Close();
+                command = register.OpenSubKey(EXTENDNPK + "\\shell", true);
                 command.DeleteSubKey("open", false);
+                command.Close();
+                command = register.OpenSubKey(EXTENDNPK, true);
                 command.DeleteSubKey("shell", false);
-                command.DeleteSubKey(EXTENDNPK, false);
+                command.Close();
+                register.DeleteSubKey(EXTENDNPK, false);
                 register.Close();
                 register.Dispose();
             }

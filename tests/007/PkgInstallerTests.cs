@@ -126,6 +126,8 @@ namespace Tests
                 Assert.Equal(0, Run("mono", exe + " " + step.Item1, registry));
                 Assert.Equal(step.Item2, registered(".apk"));
                 Assert.Equal(step.Item2, registered(".npk"));
+                // uninstall leaves no empty keys behind
+                Assert.Equal(step.Item2, Directory.Exists(Path.Combine(registry, "ClassesRoot", ".apk")) || Directory.Exists(Path.Combine(registry, "ClassesRoot", ".npk")));
             }
         }
 
@@ -225,6 +227,7 @@ namespace Tests
             using (var apk = new NPKFileInfo(Path.Combine(dir, "com.example.notes.apk")))
                 Assert.Equal("Notes", apk.Items.Single().ApkInfo.AppName);
             Assert.Equal(12, TcpHelper.MIB_TCP_STATE_DELETE_TCB);
+            Assert.Equal(TransferResult.Success, new AndroidTransferedEventArgs("a", "/sdcard/a", TransferResult.Success).Result);
         }
 
         [Fact]

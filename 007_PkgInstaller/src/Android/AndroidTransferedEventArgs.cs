@@ -31,6 +31,7 @@ namespace PkgInstaller.Android
 
         public TransferResult Result
         {
+            get { return result; }
             set { result = value; }
         }
     }
