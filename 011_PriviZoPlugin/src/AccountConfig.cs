@@ -13,12 +13,11 @@ namespace PriviZo.Plugin
         private static AccountConfig _instance;
 
         /// <summary>
-        /// A get-only auto property with no initializer, so it stays null; the _instance field is
-        /// not used by it.
+        /// Created in _instance on first use.
         /// </summary>
         public static AccountConfig Instance
         {
-            get;
+            get { return _instance ?? (_instance = new AccountConfig()); }
         }
 
         private string _configPath = string.Empty;

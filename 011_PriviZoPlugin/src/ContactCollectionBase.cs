@@ -138,6 +138,8 @@ namespace PriviZo.Plugin
 
         public void Clear()
         {
+            // Items that leave stop reporting their key changes here.
+            foreach (T a in list) a.PropertyChanged -= info_PropertyChanged;
             list.Clear();
         }
 
@@ -161,11 +163,12 @@ namespace PriviZo.Plugin
 
         public void Remove(T info)
         {
-            list.Remove(info);
+            if (list.Remove(info)) info.PropertyChanged -= info_PropertyChanged;
         }
 
         public void RemoveAt(int index)
         {
+            list[index].PropertyChanged -= info_PropertyChanged;
             list.RemoveAt(index);
         }
         public int Count
@@ -226,7 +229,7 @@ namespace PriviZo.Plugin
 
         void IList.Clear()
         {
-            list.Clear();
+            Clear();
         }
 
         /// <summary>
@@ -271,13 +274,13 @@ namespace PriviZo.Plugin
         {
             if (value is T)
             {
-                list.Remove((T)value);
+                Remove((T)value);
             }
         }
 
         void IList.RemoveAt(int index)
         {
-            list.RemoveAt(index);
+            RemoveAt(index);
         }
 
         object IList.this[int index]

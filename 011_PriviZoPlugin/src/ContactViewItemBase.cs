@@ -62,8 +62,8 @@ namespace PriviZo.Plugin
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public new int Height
         {
-            get;
-            set;
+            get { return base.Height; }
+            set { base.Height = value; }
         }
 
         bool isValueChange = false;

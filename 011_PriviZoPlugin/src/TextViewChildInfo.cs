@@ -80,10 +80,10 @@ namespace PriviZo.Plugin
         }
         
          /// <summary>
-         /// Back-reference to the owning collection. It is serialized, so designer code writes it
-         /// along with the other properties.
+         /// Back-reference to the owning collection. It is not serialized: designer code cannot
+         /// build the collection as a value, and the collection holds the child anyway.
          /// </summary>
-         [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
+         [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Hidden)]
         public TextViewChildCollection Parent
         {
             get
@@ -144,9 +144,20 @@ namespace PriviZo.Plugin
             {
                 return key;
             }
+            // A key the collection refuses is undone.
             set
             {
+                string old=key;
                 key=value;
+                try
+                {
+                    if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Key"));
+                }
+                catch
+                {
+                    key=old;
+                    throw;
+                }
             }
         }
     }

@@ -135,6 +135,7 @@ namespace Tests
             Assert.Equal("555-0103", provider.Contacts[2].Phones[0].Number);
             Assert.Equal("Friends", provider.Groups.Single().Title);
             Assert.Equal("alice@gmail.com", provider.AccountLst.Single().Name);
+            Assert.NotNull(AccountConfig.Instance);
         }
 
         [Fact]

@@ -79,6 +79,19 @@ namespace Tests
             Assert.Equal("ContactKindView2", c.Key);
             c.Key = "Mail";
             Assert.Same(c, kinds["Mail"]);
+
+            var childs = new TextInfoView().Childs;
+            var first = new TextViewChildInfo();
+            var next = new TextViewChildInfo();
+            childs.Add(first);
+            childs.Add(next);
+            Assert.Throws<Exception>(() => next.Key = first.Key);
+            Assert.Equal("TextViewChildInfo2", next.Key);
+
+            var row = new ContactInfoView();
+            Assert.Equal(28, row.Height);
+            row.Height = 56;
+            Assert.Equal(56, ((Control)row).Height);
         }
 
         [Fact]
