@@ -91,6 +91,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -147,6 +148,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -202,6 +204,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -344,6 +347,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -427,11 +431,12 @@ namespace PriviZo.Plugin
         }
 
         /// <summary>
-        /// Disposes the region but leaves the Day's own Font undisposed.
+        /// Disposes the region and the Day's own Font.
         /// </summary>
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 }

@@ -7,6 +7,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 }

@@ -16,7 +16,8 @@ namespace PriviZo.Plugin
         private Color m_backColor = SystemColors.ActiveCaption;
         private Color m_foreColor = SystemColors.ActiveCaptionText;
         /// <summary>
-        /// Replaced by the constructor, so this initial Font is never used by the header.
+        /// Replaced, and first disposed, by the constructor, so this initial Font is never used by
+        /// the header.
         /// </summary>
         private Font m_font = new Font("Arial", 18, FontStyle.Bold);
         private string m_text;
@@ -54,6 +55,7 @@ namespace PriviZo.Plugin
             m_foreColor = Color.White;
             // Reuses the calendar's font family with a fixed size of 8.25 points, so changing the
             // calendar font size does not resize the header.
+            m_font.Dispose();
             m_font = new Font(m_calendar.Font.FontFamily.Name, 8.25f, FontStyle.Bold);
         }
 
@@ -99,11 +101,12 @@ namespace PriviZo.Plugin
         }
 
         /// <summary>
-        /// Releases only the region; the header's own Font is not disposed here.
+        /// Releases the region and the header's own Font.
         /// </summary>
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -163,6 +166,8 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
+            foreach (Image image in m_listImage) image.Dispose();
         }
     }
 
@@ -218,6 +223,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 
@@ -270,6 +276,7 @@ namespace PriviZo.Plugin
         public void Dispose()
         {
             m_region.Dispose();
+            m_font.Dispose();
         }
     }
 }
