@@ -27,7 +27,12 @@ namespace ExportAgent
 					f.ShowDialog();
 				}
 			}
-			catch { }
+			catch (Exception e)
+			{
+				// A failed export ends with an error code, so the caller can tell.
+				Console.Error.WriteLine(e.Message);
+				Environment.ExitCode = 1;
+			}
 		}
 	}
 }
