@@ -106,11 +106,10 @@ namespace PriviZo.Plugin
         protected int ThumbSize
         {
             // This shrinks as the photo count grows, and the float division avoids integer
-            // truncation: 10 photos give 240, 40 give 60, 5 give 480. With no photos it divides by
-            // zero as a float, and the cast of infinity to int gives an undefined value.
+            // truncation: 10 photos give 240, 40 give 60, 5 give 480. No photos count as one.
             get
             {
-                return (int)(240 / ((float)mPhotos.Count / 10));
+                return (int)(240 / ((float)Math.Max(mPhotos.Count, 1) / 10));
             }
         }
 
