@@ -24,8 +24,11 @@ namespace PriviZo.zalraTra
         [DllImport("wininet.dll", SetLastError = true, CharSet = CharSet.Auto)]
         public static extern bool InternetGetCookie(string lpszUrlName, string lbszCookieName, StringBuilder lpszCookieData, ref int lpdwSize);
 
-        [DllImport("kernel32.dll")]
-        public static extern int GetLastError();
+        // The error the last cookie call set; a direct kernel32 call could see one the runtime set since.
+        public static int GetLastError()
+        {
+            return Marshal.GetLastWin32Error();
+        }
     }
 
     public class ValidateImei
@@ -360,9 +363,10 @@ namespace PriviZo.zalraTra
             try
             {
                 IFormatter formatter = new BinaryFormatter();
-                Stream fileStream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None);
-                formatter.Serialize(fileStream, tObj);
-                fileStream.Close();
+                using (Stream fileStream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
+                    formatter.Serialize(fileStream, tObj);
+                }
                 return true;
             }
             catch
