@@ -26,7 +26,7 @@ namespace PriviZo.Plugin
             mSideBarSkin = new NdSideBar();
             // If this font family is not installed, GDI+ falls back to a default family rather
             // than throwing.
-            mSideBarSkin.Font = new Font("微软黑雅", 9f);
+            mSideBarSkin.Font = new Font("微软雅黑", 9f);
             mSideBarSkin.Text = "PriviZo";
             mSideBarSkin.Image = null;
             mBackgroundImage = new PadSkinImage();
