@@ -1,5 +1,5 @@
 // Stand-in for Microsoft Outlook's object model (the Microsoft.Office.Interop.Outlook COM interop),
-// which needs Outlook installed and running. It has only the members the contacts import (part 011)
+// which needs Outlook installed and running. It has only the members the contacts import (PriviZo.Plugin.Contacts)
 // calls: the contacts folder of the MAPI namespace and the fields of a contact. Its contacts are the
 // ones a run puts into Application.Contacts.
 using System.Collections;
