@@ -15,11 +15,11 @@ namespace PriviZo.Plugin
         /// <summary>
         /// Items are processed first in, first out; Add enqueues without checking for duplicates.
         /// </summary>
-        private Queue<PlayerAlbumItem> apps = new Queue<PlayerAlbumItem>();
+        private Queue<PlayerAlbumItem> items = new Queue<PlayerAlbumItem>();
 
         private BackgroundWorker worker;
-        private PlayerAlbumItem currentInstallApk;
-        private PlayerAlbumItem alreadyExistsAPK;
+        private PlayerAlbumItem currentInstallItem;
+        private PlayerAlbumItem alreadyExistsItem;
         /// <summary>
         /// These flags are plain bools with no locking, so they must be read and written on one
         /// thread or with care.
@@ -87,10 +87,10 @@ namespace PriviZo.Plugin
         /// <summary>
         /// 添加一个影集工作项
         /// </summary>
-        /// <param name="app"></param>
-        public void Add(PlayerAlbumItem app)
+        /// <param name="item"></param>
+        public void Add(PlayerAlbumItem item)
         {
-            this.apps.Enqueue(app);
+            this.items.Enqueue(item);
         }
         /// <summary>
         /// 清除所有影集工作项
@@ -99,7 +99,7 @@ namespace PriviZo.Plugin
         {
             // This empties only the pending items; the current item and the worker are not
             // touched.
-            this.apps.Clear();
+            this.items.Clear();
         }
         /// <summary>
         /// 线程是否存在运行
@@ -123,7 +123,7 @@ namespace PriviZo.Plugin
         public int Count
         {
             // This counts only the items still waiting in the queue.
-            get { return this.apps.Count; }
+            get { return this.items.Count; }
         }
     }
 }
