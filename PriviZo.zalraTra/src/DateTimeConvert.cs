@@ -5,6 +5,6 @@ namespace PriviZo.zalraTra {
     /// DateTime convert class.
     /// </summary>
     /// <remarks>Compare to Java device, .net C# only have 100 nanosecond, but Java have one millisecond.</remarks>
-    public static class HeapConvert {
+    public static class DateTimeConvert {
 	}
 }
