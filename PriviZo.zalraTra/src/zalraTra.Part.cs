@@ -203,7 +203,7 @@ namespace PriviZo.zalraTra
                     using (Stream input = response.GetResponseStream())
                     using (FileStream output = new FileStream(tempPath, start > 0 ? FileMode.Append : FileMode.Create, FileAccess.Write))
                     {
-                        byte[] buffer = new byte[m_buffer];
+                        byte[] buffer = new byte[m_bufferSize];
                         int read;
                         while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
                         {

@@ -654,7 +654,7 @@ namespace PriviZo.zalraTra
 
     public sealed partial class DownloadHelper
     {
-        private int m_buffer = 1024;
+        private int m_bufferSize = 1024;
         private string m_url = string.Empty;
         private string m_savepath = string.Empty;
         private int m_timeout = 30;
