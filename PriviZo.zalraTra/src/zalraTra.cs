@@ -345,7 +345,7 @@ namespace PriviZo.zalraTra
                 IFormatter formatter = new BinaryFormatter();
                 if (binder != null)
                 {
-                    ((BinaryFormatter)formatter).Binder = binder;
+                    formatter.Binder = binder;
                 }
                 using (Stream fileStream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
@@ -393,8 +393,7 @@ namespace PriviZo.zalraTra
                 Assembly assembly = LoadFromAssembly(assemblyName);
                 if (assembly != null)
                 {
-                    Type[] types = assembly.GetTypes();
-                    foreach (Type type in types)
+                    foreach (Type type in assembly.GetTypes())
                     {
                         if (type.GetInterface(typeof(T).Name) != null)
                         {
