@@ -10,7 +10,7 @@ namespace PriviZo.Plugin.Controls
         public ComboBoxInfoView(string label) : base(label)
         {
             comboBox = new ComboBox();
-            comboBox.Validated += this.textBox_Validated;
+            comboBox.Validated += this.comboBox_Validated;
             Controls.Add(comboBox);
         }
         
@@ -19,7 +19,7 @@ namespace PriviZo.Plugin.Controls
             get { return comboBox; }
         }
 
-        private void textBox_Validated(object sender, EventArgs e)
+        private void comboBox_Validated(object sender, EventArgs e)
         {
             this.DoValidated(sender, e);
         }
