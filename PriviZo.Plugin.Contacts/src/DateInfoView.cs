@@ -5,15 +5,15 @@ namespace PriviZo.Plugin
 {
     public class DateInfoView : ContactInfoView
     {
-        private DateTimePicker textBox;
+        private DateTimePicker datePicker;
         public DateInfoView(string label) : base(label)
         {
-            textBox = new DateTimePicker();
-            textBox.Validated += this.textBox_Validated;
-            Controls.Add(textBox);
+            datePicker = new DateTimePicker();
+            datePicker.Validated += this.datePicker_Validated;
+            Controls.Add(datePicker);
         }
 
-        private void textBox_Validated(object sender, EventArgs e)
+        private void datePicker_Validated(object sender, EventArgs e)
         {
             this.DoValidated(sender, e);
         }
