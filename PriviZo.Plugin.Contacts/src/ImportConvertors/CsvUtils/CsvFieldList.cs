@@ -4,7 +4,7 @@ namespace PriviZo.Plugin.ImportConvertors.CsvUtils
 {
     public partial class CsvFieldList
     {
-        private static CsvFieldList _instalce = null;
+        private static CsvFieldList _instance = null;
 
         private List<CsvFields> _lstFields1;
         private List<CsvFields> _lstFields2;
@@ -25,11 +25,11 @@ namespace PriviZo.Plugin.ImportConvertors.CsvUtils
         {
             get
             {
-                if (_instalce == null)
+                if (_instance == null)
                 {
-                    _instalce = new CsvFieldList();
+                    _instance = new CsvFieldList();
                 }
-                return _instalce;
+                return _instance;
             }
         }
 
