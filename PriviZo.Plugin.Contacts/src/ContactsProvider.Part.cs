@@ -63,7 +63,7 @@ namespace PriviZo.Plugin
         /// </summary>
         public void DeleteContactsAsync(List<ContactInfo> contacts)
         {
-            toDelectedContacts = new List<ContactInfo>(contacts);
+            contactsToDelete = new List<ContactInfo>(contacts);
             deleteWorker.RunWorkerAsync();
         }
 

@@ -38,7 +38,7 @@ namespace PriviZo.Plugin
         #region 删除相关变量
 
         private BackgroundWorker deleteWorker;
-        private List<ContactInfo> toDelectedContacts = new List<ContactInfo>();
+        private List<ContactInfo> contactsToDelete = new List<ContactInfo>();
 
         #endregion
 
@@ -95,7 +95,7 @@ namespace PriviZo.Plugin
 
         private BackgroundWorker exportWorker_OutLook;
         private Form exportOwner_OutLook;
-        private List<ContactInfo> exportContats_OutLook;
+        private List<ContactInfo> exportContacts_OutLook;
 
         #endregion
 
@@ -315,12 +315,12 @@ namespace PriviZo.Plugin
         }
 
         /// <summary>
-        /// Deletes whatever toDelectedContacts holds when the worker starts, so that list must be
+        /// Deletes whatever contactsToDelete holds when the worker starts, so that list must be
         /// filled before the worker runs and left unchanged while it works.
         /// </summary>
         private void deleteWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            DeleteContacts(toDelectedContacts);
+            DeleteContacts(contactsToDelete);
         }
 
         private void importWorker_OutLook_DoWork(object sender, DoWorkEventArgs e)
