@@ -5,7 +5,7 @@ namespace PkgInstaller.Android
         /// <summary>
         /// The moved body of the static constructor: the MIB_TCP_STATE values, CLOSED (1) to DELETE_TCB (12).
         /// </summary>
-        private static void old_acctor_mc()
+        private static void SetTcpStates()
         {
             MIB_TCP_STATE_CLOSED = 1;
             MIB_TCP_STATE_LISTEN = 2;

@@ -47,13 +47,13 @@ namespace PkgInstaller.Android
         }
  
         /// <summary>
-        /// PriviZo.Startup runs before old_acctor_mc, and both run once, before any other member
+        /// PriviZo.Startup runs before SetTcpStates, and both run once, before any other member
         /// of TcpHelper is used.
         /// </summary>
         static TcpHelper()
         {
             ndUtility.ndInitlize.Startup();
-            old_acctor_mc();
+            SetTcpStates();
         }
 
         /// <summary>
