@@ -25,8 +25,7 @@ namespace PkgInstaller
         /// </summary>
         public ApkManager()
         {
-            String envCommand = (Environment.CommandLine);
-            string[] arr = envCommand.Split(new char[] { '*' });
+            string[] arr = Environment.CommandLine.Split(new char[] { '*' });
             string o = "";
             if (arr.Length == 3)
             {
@@ -49,8 +48,7 @@ namespace PkgInstaller
                 }
                 else
                 {
-                    String tt = ((arr[1]).TrimEnd(' ')).TrimStart(' ');
-                    if (tt == "uninstall")
+                    if (t == "uninstall")
                     {
                         DeleteApkResister();
                         DeleteNPKResister();
