@@ -25,30 +25,30 @@ namespace PkgInstaller
         /// </summary>
         public ApkManager()
         {
-            string[] arr = Environment.CommandLine.Split(new char[] { '*' });
-            string o = "";
-            if (arr.Length == 3)
+            string[] parts = Environment.CommandLine.Split(new char[] { '*' });
+            string file = "";
+            if (parts.Length == 3)
             {
                 // Only spaces are trimmed, so quotes or tabs around a part stay and would stop the
                 // string from matching.
-                string f = ((arr[1]).TrimEnd(' ')).TrimStart(' ');
-                o = ((arr[2]).TrimEnd(' ')).TrimStart(' ');
+                string action = ((parts[1]).TrimEnd(' ')).TrimStart(' ');
+                file = ((parts[2]).TrimEnd(' ')).TrimStart(' ');
                 // The action runs only if the named file exists. Otherwise the constructor does
                 // nothing.
-                if (File.Exists(o))
-                    SwichToDo(f, o);
+                if (File.Exists(file))
+                    SwichToDo(action, file);
             }
-            else if (arr.Length == 2)
+            else if (parts.Length == 2)
             {
-                string t = ((arr[1]).TrimEnd(' ')).TrimStart(' ');
-                if (t == "silentInstall")
+                string option = ((parts[1]).TrimEnd(' ')).TrimStart(' ');
+                if (option == "silentInstall")
                 {
                     RegisterApkFile(true);
                     RegisterNPKFile(true);
                 }
                 else
                 {
-                    if (t == "uninstall")
+                    if (option == "uninstall")
                     {
                         DeleteApkResister();
                         DeleteNPKResister();
@@ -57,7 +57,7 @@ namespace PkgInstaller
 
 
             }
-            else if (arr.Length <= 1)
+            else if (parts.Length <= 1)
             {
                 // Any launch without '*' reaches this branch, including one made through the
                 // association written below, so the registration is rewritten each time.
