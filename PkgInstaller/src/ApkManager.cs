@@ -102,16 +102,16 @@ namespace PkgInstaller
             try
             {
                 RegistryKey register = Registry.ClassesRoot;
-                RegistryKey command = register.OpenSubKey(EXTEND + "\\shell" + "\\open", true);
-                command.DeleteSubKey("command", false);
-                command.Close();
+                RegistryKey parent = register.OpenSubKey(EXTEND + "\\shell" + "\\open", true);
+                parent.DeleteSubKey("command", false);
+                parent.Close();
                 // Each key is deleted from its own parent, innermost first.
-                command = register.OpenSubKey(EXTEND + "\\shell", true);
-                command.DeleteSubKey("open", false);
-                command.Close();
-                command = register.OpenSubKey(EXTEND, true);
-                command.DeleteSubKey("shell", false);
-                command.Close();
+                parent = register.OpenSubKey(EXTEND + "\\shell", true);
+                parent.DeleteSubKey("open", false);
+                parent.Close();
+                parent = register.OpenSubKey(EXTEND, true);
+                parent.DeleteSubKey("shell", false);
+                parent.Close();
                 register.DeleteSubKey(EXTEND, false);
                 register.Close();
                 register.Dispose();
@@ -146,15 +146,15 @@ namespace PkgInstaller
             try
             {
                 RegistryKey register = Registry.ClassesRoot;
-                RegistryKey command = register.OpenSubKey(EXTENDNPK + "\\shell" + "\\open", true);
-                command.DeleteSubKey("command", false);
-                command.Close();
-                command = register.OpenSubKey(EXTENDNPK + "\\shell", true);
-                command.DeleteSubKey("open", false);
-                command.Close();
-                command = register.OpenSubKey(EXTENDNPK, true);
-                command.DeleteSubKey("shell", false);
-                command.Close();
+                RegistryKey parent = register.OpenSubKey(EXTENDNPK + "\\shell" + "\\open", true);
+                parent.DeleteSubKey("command", false);
+                parent.Close();
+                parent = register.OpenSubKey(EXTENDNPK + "\\shell", true);
+                parent.DeleteSubKey("open", false);
+                parent.Close();
+                parent = register.OpenSubKey(EXTENDNPK, true);
+                parent.DeleteSubKey("shell", false);
+                parent.Close();
                 register.DeleteSubKey(EXTENDNPK, false);
                 register.Close();
                 register.Dispose();
