@@ -16,15 +16,13 @@ namespace ExportAgent
 				}
 
 				// Rejoin arguments split at spaces so the layout|key pair arrives whole.
-				string msg = string.Join(" ", args);
-				var ss = msg.Split('|');
+				var ss = string.Join(" ", args).Split('|');
 				// Anything but exactly one pipe exits without showing a dialog.
 				if (ss.Length == 2)
 				{
 					string layoutCode = ss[0];
 					ExportOption option = ExportOption.CafeB2B | ExportOption.CafeMai | ExportOption.Mai360 | ExportOption.CafeMai2;
-					var f = new MobileExportForm(layoutCode, ss[1], MobileExportForm.PlatForm.Cafe, new ExportList(option), true);
-					f.ShowDialog();
+					new MobileExportForm(layoutCode, ss[1], MobileExportForm.PlatForm.Cafe, new ExportList(option), true).ShowDialog();
 				}
 			}
 			catch (Exception e)
