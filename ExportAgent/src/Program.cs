@@ -16,13 +16,13 @@ namespace ExportAgent
 				}
 
 				// Rejoin arguments split at spaces so the layout|key pair arrives whole.
-				var ss = string.Join(" ", args).Split('|');
+				var parts = string.Join(" ", args).Split('|');
 				// Anything but exactly one pipe exits without showing a dialog.
-				if (ss.Length == 2)
+				if (parts.Length == 2)
 				{
-					string layoutCode = ss[0];
+					string layoutCode = parts[0];
 					ExportOption option = ExportOption.CafeB2B | ExportOption.CafeMai | ExportOption.Mai360 | ExportOption.CafeMai2;
-					new MobileExportForm(layoutCode, ss[1], MobileExportForm.PlatForm.Cafe, new ExportList(option), true).ShowDialog();
+					new MobileExportForm(layoutCode, parts[1], MobileExportForm.PlatForm.Cafe, new ExportList(option), true).ShowDialog();
 				}
 			}
 			catch (Exception e)
