@@ -1,4 +1,4 @@
-namespace PriviZo.Plugin.PandaPeader
+namespace PriviZo.Plugin.PandaReader
 {
     public struct ChapInfo
     {
