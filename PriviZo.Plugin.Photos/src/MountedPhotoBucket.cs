@@ -7,17 +7,17 @@ namespace PriviZo.Plugin
     /// </summary>
     internal class MountedPhotoBucket : BucketBase
     {
-        public static string DeviceName;
+        public static string RootPath;
 
         /// <summary>
-        /// Every mounted bucket reports the shared static DeviceName as its Path, and so as its
+        /// Every mounted bucket reports the shared static RootPath as its Path, and so as its
         /// hash; the real folder is kept in InternalPath.
         /// </summary>
         public override string Path
         {
             get
             {
-                return DeviceName;
+                return RootPath;
             }
             set
             {

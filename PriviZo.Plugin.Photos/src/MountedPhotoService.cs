@@ -9,7 +9,7 @@ namespace PriviZo.Plugin
         /// </summary>
         public MountedPhotoService(string root)
         {
-            MountedPhotoBucket.DeviceName = root;
+            MountedPhotoBucket.RootPath = root;
         }
 
         protected override void LoadBuckets()
@@ -18,7 +18,7 @@ namespace PriviZo.Plugin
 
         protected override void LoadPhotos()
         {
-            FileInfo[] files = new DirectoryInfo(MountedPhotoBucket.DeviceName).GetFiles("*", SearchOption.AllDirectories);
+            FileInfo[] files = new DirectoryInfo(MountedPhotoBucket.RootPath).GetFiles("*", SearchOption.AllDirectories);
             System.Array.Sort(files, new FileDateTimeSorter());
             foreach (FileInfo file in files)
                 if (CanExport(file.Name))
@@ -40,7 +40,7 @@ namespace PriviZo.Plugin
                 photo.SetBucket(Buckets.Find(b => ((MountedPhotoBucket)b).InternalPath == folder) ?? AddBucketInternal(folder));
             }
             foreach (MountedPhotoBucket bucket in Buckets)
-                bucket.Type = TypeOf(bucket.InternalPath.Substring(MountedPhotoBucket.DeviceName.Length).Replace('\\', '/').Trim('/'));
+                bucket.Type = TypeOf(bucket.InternalPath.Substring(MountedPhotoBucket.RootPath.Length).Replace('\\', '/').Trim('/'));
         }
 
         protected override BucketBase AddBucketInternal(string path)
@@ -79,12 +79,12 @@ namespace PriviZo.Plugin
         /// </summary>
         public override bool ExistsBucket(string bucketName)
         {
-            return Directory.Exists(Path.Combine(MountedPhotoBucket.DeviceName, bucketName));
+            return Directory.Exists(Path.Combine(MountedPhotoBucket.RootPath, bucketName));
         }
 
         public override BucketBase AddBucket(string displayName, bool visible)
         {
-            return AddBucket(Path.Combine(MountedPhotoBucket.DeviceName, displayName), displayName, visible);
+            return AddBucket(Path.Combine(MountedPhotoBucket.RootPath, displayName), displayName, visible);
         }
 
         /// <summary>
