@@ -70,14 +70,3 @@ namespace PkgInstaller.Android
         private static extern ushort ntohs(ushort netshort);
     }
 }
-
-internal class StringSwitchMaps
-{
-    internal static System.Collections.Generic.Dictionary<string, int> Map1;
-
-    internal static System.Collections.Generic.Dictionary<string, int> Map2;
-
-    internal static System.Collections.Generic.Dictionary<string, int> Map3;
-
-    internal static System.Collections.Generic.Dictionary<string, int> Map4;
-}
